@@ -92,9 +92,9 @@ namespace nsHardwareDatatype
       quo.TotalAss(((object)(n)));
       Microsoft.AsmL.Runtime._GLOBAL_.machines.Step();
       Microsoft.AsmL.Runtime._GLOBAL_.machines.Enter();
-      // State 1 divides quo by 2, and state 2 appends the remainder. Both can run in the same pass
-      // because state 2 is tested after state 1 sets it. The loop ends in state 3, once the
-      // quotient reaches 0.
+      // State 1 divides quo by 2, and state 2 appends the remainder, each in a pass of its own: the
+      // test for state 2 still reads the old state, as state 1's update shows only after the Step.
+      // The loop ends in state 3, once the quotient reaches 0.
       for (; (((int)(state.GetCurrValue())) != 3);)
       {
         if ((((int)(state.GetCurrValue())) == 1))

@@ -24,8 +24,8 @@ namespace nsSendCell
       }
       BaseVar myState = Microsoft.AsmL.Runtime._GLOBAL_.machines.CreateBaseVar(((object)(typeState.S_CheckCellAvailable)), "C:\\UTOPIA\\Temp\\UTOPIA_Exe.html@3(18,2-18,4)");
       BaseVar i = Microsoft.AsmL.Runtime._GLOBAL_.machines.CreateBaseVar(((object)(StartCellNo)), "C:\\UTOPIA\\Temp\\UTOPIA_Exe.html@3(19,2-19,4)");
-      // j starts at 1, and the first S_SendCell pass increments it before use. The first byte sent
-      // is therefore byte 2, and byte 1 with TxSOC high comes only after j wraps from 53.
+      // j starts at 1. An S_SendCell pass reads j before its update shows at the Step, so the first
+      // pass sends byte 1 with TxSOC high, and j wraps from 53 to 1 for the next cell.
       BaseVar j = Microsoft.AsmL.Runtime._GLOBAL_.machines.CreateBaseVar(((object)(1)), "C:\\UTOPIA\\Temp\\UTOPIA_Exe.html@3(20,2-20,4)");
       nsHardwareDatatype._GLOBAL_.SetClockSignal(((char)(nsRTL._GLOBAL_.TxClk.GetCurrValue())), true);
       Microsoft.AsmL.Runtime._GLOBAL_.machines.Enter();
@@ -93,10 +93,9 @@ namespace nsSendCell
             Microsoft.AsmL._GLOBAL_.WriteLine("State: S_CloseWindow");
             nsRTL._GLOBAL_.TxEn_.TotalAss(((object)(nsHardwareDatatype._GLOBAL_.LOGIC_1)));
             nsRTL._GLOBAL_.TxData.TotalAss(((object)("XXXXXXXX")));
-            // The machine ends only when i equals EndCellNo + 1; otherwise it goes back to asking
-            // about TxClav. The check in S_SendCell closes the window as soon as i reaches
-            // EndCellNo, so here i is EndCellNo and does not get past it; the end state is reached
-            // only when the window closes with i already at EndCellNo + 1.
+            // The pass that sends the last byte of cell EndCellNo closes the window and also moves i
+            // on to EndCellNo + 1, so the machine ends. A window closed earlier by the answer '0'
+            // leaves i at the next cell to send, and the machine goes back to asking about TxClav.
             if ((((int)(i.GetCurrValue())) == checked(EndCellNo + 1)))
             {
               myState.TotalAss(((object)(typeState.S_End)));
