@@ -53,6 +53,15 @@ namespace Tests
         }
 
         [Fact]
+        public void ToInt_reads_a_32_bit_word_with_its_top_bit_set()
+        {
+            var run = Part.Run("002_nsHardwareDatatype", "1\n0\n1\n10000000000000000000000000000101\n0\n");
+
+            Assert.Equal(0, run.ExitCode);
+            Assert.Contains("data = -2147483643\n", run.Output);
+        }
+
+        [Fact]
         public void ToInt_refuses_a_digit_other_than_0_and_1()
         {
             var run = Part.Run("002_nsHardwareDatatype", "1\n0\n1\n12\n");

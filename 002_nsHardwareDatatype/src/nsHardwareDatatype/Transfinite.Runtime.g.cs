@@ -58,7 +58,8 @@ namespace nsHardwareDatatype
 	        {
 	            if(((int) ((Variable) i.Content).GetCurrValue()) == ((int) k.GetCurrValue())) { break; }
 	            if(!(Microsoft.AsmL._GLOBAL_.ToInteger(s[((int) ((Variable) i.Content).GetCurrValue())]) == 48 | Microsoft.AsmL._GLOBAL_.ToInteger(s[((int) ((Variable) i.Content).GetCurrValue())]) == 49)) { throw new AssertionFailedException("assertion failed at C:\\Memory\\Temp\\Memory_Exe.html@1(30,4-30,10): ToInteger(s(i)) = 48 or ToInteger(s(i)) = 49"); }
-	            ((BaseVar) result).TotalAss(checked(((int) result.GetCurrValue()) + ((Microsoft.AsmL._GLOBAL_.ToInteger(s[((int) ((Variable) i.Content).GetCurrValue())]) - 48) * Microsoft.AsmL._GLOBAL_.ToInteger(Math.Pow(2, ((int) k.GetCurrValue()) - ((int) ((Variable) i.Content).GetCurrValue()) - 1)))));
+	            // The weight of bit 31 of a 32-bit bus word is -2^31 (two's complement); a weight past it overflows.
+	            ((BaseVar) result).TotalAss(checked(((int) result.GetCurrValue()) + ((Microsoft.AsmL._GLOBAL_.ToInteger(s[((int) ((Variable) i.Content).GetCurrValue())]) - 48) * unchecked((int) checked((uint) Math.Pow(2, ((int) k.GetCurrValue()) - ((int) ((Variable) i.Content).GetCurrValue()) - 1))))));
 	            ((Variable) i.Content).TotalAss(checked(((int) ((Variable) i.Content).GetCurrValue()) + 1));
 	            Microsoft.AsmL.Runtime._GLOBAL_.machines.Step();
 	        }
