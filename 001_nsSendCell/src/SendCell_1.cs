@@ -24,8 +24,7 @@ namespace nsSendCell
                 throw new Microsoft.AsmL.AssertionFailedException("assertion failed at SendCell_1.doc@1(10,2-10,8): (((StartCellNo >= 1 and (StartCellNo le 10)) and (EndCellNo >= 1)) and (EndCellNo le 10)) and (EndCellNo >= StartCellNo)");
             }
             // The result is never false: an invalid range throws rather than returning.
-            bool @return = true;
-            return @return;
+            return true;
         }
         #endregion
     }

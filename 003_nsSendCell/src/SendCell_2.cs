@@ -24,13 +24,9 @@ namespace nsSendCell {
 			if(!(StartCellNo >= 1 & StartCellNo <= 10 & EndCellNo >= 1 & EndCellNo <= 10 & EndCellNo >= StartCellNo & (int)SrcCell[0] == 1)) {
 				throw new AssertionFailedException("assertion failed at C:\\Documents and Settings\\Sample User\\Desktop\\UTOPIA Parameter 1\\SendCell_2.doc@1(10,2-10,8): ((((StartCellNo >= 1 and (StartCellNo le 10)) and (EndCellNo >= 1)) and (EndCellNo le 10)) and (EndCellNo >= StartCellNo)) and (SrcCell(0) = 1)");
 			}
-			{
-				bool opt_2i;
-				opt_2i = true;
-				// The method never returns false. It returns true when every check passes and
-				// throws otherwise.
-				return opt_2i;
-			}
+			// The method never returns false. It returns true when every check passes and
+			// throws otherwise.
+			return true;
 		}
 	}
 }

@@ -137,16 +137,14 @@ namespace nsHardwareDatatype
 	        resultLv.Dispose();
 	        j.Dispose();
 	        Microsoft.AsmL.Runtime._GLOBAL_.machines.Step();
-	        System.String AsmLswitchOnExp = (System.String) AsmLresult;
-	        if(!(AsmLswitchOnExp != null)) { throw new AssertionFailedException("assertion failed at C:\\Memory\\Temp\\Memory_Exe.html@1(38,2-38,4): not (result = null)"); }
+	        if(!(AsmLresult != null)) { throw new AssertionFailedException("assertion failed at C:\\Memory\\Temp\\Memory_Exe.html@1(38,2-38,4): not (result = null)"); }
 	        Microsoft.AsmL.Runtime._GLOBAL_.machines.Leave();
-	        return AsmLswitchOnExp;
+	        return AsmLresult;
 	    }
 
 	    public static System.Boolean SetClockSignal( System.Char clk, System.Boolean isPosEdge)
 	    {
-	        System.Boolean AsmLresult = true;
-	        return AsmLresult;
+	        return true;
 	    }
 
 
@@ -195,8 +193,7 @@ namespace nsmem_write
 	        while(true)
 	        {
 	            if(((typeState) state.GetCurrValue()) == typeState.S_End) { break; }
-	            typeState AsmLswitchOnExp = (typeState) state.GetCurrValue();
-	            switch (AsmLswitchOnExp)
+	            switch ((typeState) state.GetCurrValue())
 	            {
 	                case typeState.S_OpenWriteWindow: 
 	                    Microsoft.AsmL._GLOBAL_.WriteLine("Write Address");
@@ -261,8 +258,7 @@ namespace nsmem_read
 	        while(true)
 	        {
 	            if(((typeState) state.GetCurrValue()) == typeState.S_End) { break; }
-	            typeState AsmLswitchOnExp = (typeState) state.GetCurrValue();
-	            switch (AsmLswitchOnExp)
+	            switch ((typeState) state.GetCurrValue())
 	            {
 	                case typeState.S_OpenReadWindow: 
 	                    Microsoft.AsmL._GLOBAL_.WriteLine("Write Address");

@@ -150,17 +150,14 @@ namespace nsHardwareDatatype
       k.Dispose();
       result.Dispose();
       quo.Dispose();
-      string result__ = result_;
       Microsoft.AsmL.Runtime._GLOBAL_.machines.Step();
-      string result___ = result__;
-      if ((result___ == null))
+      if ((result_ == null))
       {
         throw new Microsoft.AsmL.AssertionFailedException("assertion failed at C:\\UTOPIA\\Temp\\UTOPIA_Exe.html@1(38,2-38,4): not (result =" +
             " null)");
       }
       Microsoft.AsmL.Runtime._GLOBAL_.machines.Leave();
-      string returnValue = result__;
-      return returnValue;
+      return result_;
     }
     
     /// <summary>
@@ -169,8 +166,7 @@ namespace nsHardwareDatatype
     [AsmLSignAttribute(NewKind="M", Modifier="|2`m<2SP>`l`A", TypeSpec="M2GN<.System.Char>0CGN<.System.Boolean>0CGN<.System.Boolean>0", RealName="SetClockSignal")]
     public static bool SetClockSignal(char clk, bool isPosEdge)
     {
-      bool result = true;
-      return result;
+      return true;
     }
     /// <summary>
     /// Sets the logic characters used by the initial line values in nsRTL, which reads LOGIC_0 and

@@ -31,8 +31,7 @@ namespace nsSendCell
       Microsoft.AsmL.Runtime._GLOBAL_.machines.Enter();
       for (; (((typeState)(myState.GetCurrValue())) != typeState.S_End);)
       {
-        typeState x = ((typeState)(myState.GetCurrValue()));
-        switch (x)
+        switch (((typeState)(myState.GetCurrValue())))
         {
           case typeState.S_CheckCellAvailable:
             Microsoft.AsmL._GLOBAL_.WriteLine("State:  S_CheckCellAvailable");

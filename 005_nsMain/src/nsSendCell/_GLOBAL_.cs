@@ -21,8 +21,7 @@ public sealed class _GLOBAL_
 			throw new global::Microsoft.AsmL.AssertionFailedException("assertion failed at C:\\Documents and Settings\\Jane Doe\\Desktop\\UTOPIA Parameter 1\\UTOPIAv2_test_case.doc@1(10,2-10,8): (((StartCellNo >= 1 and (StartCellNo le 10)) and (EndCellNo >= 1)) and (EndCellNo le 10)) and (EndCellNo >= StartCellNo)");
 		}
 		// Reached only after the range check, so the result is always true.
-		bool __returnvalue_0128_ = true;
-		return __returnvalue_0128_;
+		return true;
 	}
 }
 }
