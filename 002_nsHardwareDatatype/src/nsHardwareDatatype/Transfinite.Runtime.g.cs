@@ -56,11 +56,11 @@ namespace nsHardwareDatatype
 	        Microsoft.AsmL.Runtime._GLOBAL_.machines.Enter();
 	        while(true)
 	        {
-	            if(((int) ((Variable) i.Content).GetCurrValue()) == ((int) k.GetCurrValue())) { break; }
-	            if(!(Microsoft.AsmL._GLOBAL_.ToInteger(s[((int) ((Variable) i.Content).GetCurrValue())]) == 48 | Microsoft.AsmL._GLOBAL_.ToInteger(s[((int) ((Variable) i.Content).GetCurrValue())]) == 49)) { throw new AssertionFailedException("assertion failed at C:\\Memory\\Temp\\Memory_Exe.html@1(30,4-30,10): ToInteger(s(i)) = 48 or ToInteger(s(i)) = 49"); }
+	            if(((int) i.Content.GetCurrValue()) == ((int) k.GetCurrValue())) { break; }
+	            if(!(Microsoft.AsmL._GLOBAL_.ToInteger(s[((int) i.Content.GetCurrValue())]) == 48 | Microsoft.AsmL._GLOBAL_.ToInteger(s[((int) i.Content.GetCurrValue())]) == 49)) { throw new AssertionFailedException("assertion failed at C:\\Memory\\Temp\\Memory_Exe.html@1(30,4-30,10): ToInteger(s(i)) = 48 or ToInteger(s(i)) = 49"); }
 	            // The weight of bit 31 of a 32-bit bus word is -2^31 (two's complement); a weight past it overflows.
-	            ((BaseVar) result).TotalAss(checked(((int) result.GetCurrValue()) + ((Microsoft.AsmL._GLOBAL_.ToInteger(s[((int) ((Variable) i.Content).GetCurrValue())]) - 48) * unchecked((int) checked((uint) Math.Pow(2, ((int) k.GetCurrValue()) - ((int) ((Variable) i.Content).GetCurrValue()) - 1))))));
-	            ((Variable) i.Content).TotalAss(checked(((int) ((Variable) i.Content).GetCurrValue()) + 1));
+	            result.TotalAss(checked(((int) result.GetCurrValue()) + ((Microsoft.AsmL._GLOBAL_.ToInteger(s[((int) i.Content.GetCurrValue())]) - 48) * unchecked((int) checked((uint) Math.Pow(2, ((int) k.GetCurrValue()) - ((int) i.Content.GetCurrValue()) - 1))))));
+	            i.Content.TotalAss(checked(((int) i.Content.GetCurrValue()) + 1));
 	            Microsoft.AsmL.Runtime._GLOBAL_.machines.Step();
 	        }
 	        Microsoft.AsmL.Runtime._GLOBAL_.machines.Leave();
@@ -84,7 +84,7 @@ namespace nsHardwareDatatype
 	        BaseVar i1 = Microsoft.AsmL.Runtime._GLOBAL_.machines.CreateBaseVar(0, "C:\\Memory\\Temp\\Memory_Exe.html@1(44,2-44,4)");
 	        BaseVar i = Microsoft.AsmL.Runtime._GLOBAL_.machines.CreateBaseVar(0, "C:\\Memory\\Temp\\Memory_Exe.html@1(45,2-45,4)");
 	        Microsoft.AsmL.Runtime._GLOBAL_.machines.Enter();
-	        ((BaseVar) j).TotalAss(n);
+	        j.TotalAss(n);
 	        Microsoft.AsmL.Runtime._GLOBAL_.machines.Step();
 	        Microsoft.AsmL.Runtime._GLOBAL_.machines.Enter();
 	        while(true)
@@ -92,36 +92,36 @@ namespace nsHardwareDatatype
 	            if(((int) k.GetCurrValue()) == 3) { break; }
 	            if(((int) k.GetCurrValue()) == 1)
 	            {
-	                ((BaseVar) f).TotalAss(Microsoft.AsmL._GLOBAL_.ToInteger(Microsoft.AsmL._GLOBAL_.op_type_Int32_Int64(((int) j.GetCurrValue())/2)));
-	                ((BaseVar) remainder).TotalAss(((int) j.GetCurrValue()) % 2);
-	                ((BaseVar) k).TotalAss(2);
+	                f.TotalAss(Microsoft.AsmL._GLOBAL_.ToInteger(Microsoft.AsmL._GLOBAL_.op_type_Int32_Int64(((int) j.GetCurrValue())/2)));
+	                remainder.TotalAss(((int) j.GetCurrValue()) % 2);
+	                k.TotalAss(2);
 	            }
 	            if(((int) k.GetCurrValue()) == 2)
 	            {
-	                ((BaseVar) result).TotalAss(((System.String) result.GetCurrValue()) + Microsoft.AsmL._GLOBAL_.ToString((int) remainder.GetCurrValue()));
+	                result.TotalAss(((System.String) result.GetCurrValue()) + Microsoft.AsmL._GLOBAL_.ToString((int) remainder.GetCurrValue()));
 	                if(((int) f.GetCurrValue()) > 0)
 	                {
-	                    ((BaseVar) j).TotalAss((int) f.GetCurrValue());
-	                    ((BaseVar) k).TotalAss(1);
+	                    j.TotalAss((int) f.GetCurrValue());
+	                    k.TotalAss(1);
 	                }
 	                else
 	                {
-	                    ((BaseVar) k).TotalAss(3);
+	                    k.TotalAss(3);
 	                }
 	            }
 	            Microsoft.AsmL.Runtime._GLOBAL_.machines.Step();
 	        }
 	        Microsoft.AsmL.Runtime._GLOBAL_.machines.Leave();
 	        Microsoft.AsmL.Runtime._GLOBAL_.machines.Step();
-	        ((BaseVar) i).TotalAss(Microsoft.AsmL._GLOBAL_.Size((System.String) result.GetCurrValue()));
-	        ((BaseVar) i1).TotalAss(0);
+	        i.TotalAss(Microsoft.AsmL._GLOBAL_.Size((System.String) result.GetCurrValue()));
+	        i1.TotalAss(0);
 	        Microsoft.AsmL.Runtime._GLOBAL_.machines.Step();
 	        Microsoft.AsmL.Runtime._GLOBAL_.machines.Enter();
 	        while(true)
 	        {
 	            if(((int) i1.GetCurrValue()) == ((int) i.GetCurrValue())) { break; }
-	            ((BaseVar) resultLv).TotalAss(((System.String) resultLv.GetCurrValue()) + ((System.String) result.GetCurrValue())[checked((int) i.GetCurrValue() - ((int) i1.GetCurrValue()) - 1)]);
-	            ((BaseVar) i1).TotalAss(checked(((int) i1.GetCurrValue()) + 1));
+	            resultLv.TotalAss(((System.String) resultLv.GetCurrValue()) + ((System.String) result.GetCurrValue())[checked((int) i.GetCurrValue() - ((int) i1.GetCurrValue()) - 1)]);
+	            i1.TotalAss(checked(((int) i1.GetCurrValue()) + 1));
 	            Microsoft.AsmL.Runtime._GLOBAL_.machines.Step();
 	        }
 	        Microsoft.AsmL.Runtime._GLOBAL_.machines.Leave();
@@ -197,33 +197,33 @@ namespace nsmem_write
 	            {
 	                case typeState.S_OpenWriteWindow: 
 	                    Microsoft.AsmL._GLOBAL_.WriteLine("Write Address");
-	                    ((BaseVar) nsRTL._GLOBAL_.AddressBus).TotalAss(nsHardwareDatatype._GLOBAL_.toLv(adr));
+	                    nsRTL._GLOBAL_.AddressBus.TotalAss(nsHardwareDatatype._GLOBAL_.toLv(adr));
 	                    Microsoft.AsmL._GLOBAL_.WriteLine("Write Data");
-	                    ((BaseVar) nsRTL._GLOBAL_.WR_DataBus).TotalAss(nsHardwareDatatype._GLOBAL_.toLv(data));
+	                    nsRTL._GLOBAL_.WR_DataBus.TotalAss(nsHardwareDatatype._GLOBAL_.toLv(data));
 	                    Microsoft.AsmL._GLOBAL_.WriteLine("r_wb = 0");
-	                    ((BaseVar) nsRTL._GLOBAL_.r_wb).TotalAss((char) nsHardwareDatatype._GLOBAL_.LOGIC_0);
+	                    nsRTL._GLOBAL_.r_wb.TotalAss(nsHardwareDatatype._GLOBAL_.LOGIC_0);
 	                    Microsoft.AsmL._GLOBAL_.WriteLine("Enable = 1");
-	                    ((BaseVar) nsRTL._GLOBAL_.Enable).TotalAss((char) nsHardwareDatatype._GLOBAL_.LOGIC_1);
-	                    ((BaseVar) state).TotalAss(typeState.S_Ack);
+	                    nsRTL._GLOBAL_.Enable.TotalAss(nsHardwareDatatype._GLOBAL_.LOGIC_1);
+	                    state.TotalAss(typeState.S_Ack);
 	                    break;
 	                case typeState.S_Ack: 
 	                    Microsoft.AsmL._GLOBAL_.WriteLine("Ack (1/0)? : ");
 	                    System.Char clk = Microsoft.AsmL._GLOBAL_.ToChar(Microsoft.AsmL._GLOBAL_.ReadLine());
-	                    if(clk == (char) nsHardwareDatatype._GLOBAL_.LOGIC_1)
+	                    if(clk == nsHardwareDatatype._GLOBAL_.LOGIC_1)
 	                    {
-	                        ((BaseVar) state).TotalAss(typeState.S_CloseWriteWindow);
+	                        state.TotalAss(typeState.S_CloseWriteWindow);
 	                    }
 	                    else
 	                    {
-	                        ((BaseVar) state).TotalAss(typeState.S_Ack);
+	                        state.TotalAss(typeState.S_Ack);
 	                    }
 	                    break;
 	                case typeState.S_CloseWriteWindow: 
 	                    Microsoft.AsmL._GLOBAL_.WriteLine("Enable = 0");
-	                    ((BaseVar) nsRTL._GLOBAL_.Enable).TotalAss((char) nsHardwareDatatype._GLOBAL_.LOGIC_0);
+	                    nsRTL._GLOBAL_.Enable.TotalAss(nsHardwareDatatype._GLOBAL_.LOGIC_0);
 	                    Microsoft.AsmL._GLOBAL_.WriteLine("Err (1/0)? : ");
 	                    System.Char clk1 = Microsoft.AsmL._GLOBAL_.ToChar(Microsoft.AsmL._GLOBAL_.ReadLine());
-	                    if(clk1 == (char) nsHardwareDatatype._GLOBAL_.LOGIC_1)
+	                    if(clk1 == nsHardwareDatatype._GLOBAL_.LOGIC_1)
 	                    {
 	                        Microsoft.AsmL._GLOBAL_.WriteLine("err = 1");
 	                    }
@@ -231,7 +231,7 @@ namespace nsmem_write
 	                    {
 	                        Microsoft.AsmL._GLOBAL_.WriteLine("err = 0");
 	                    }
-	                    ((BaseVar) state).TotalAss(typeState.S_End);
+	                    state.TotalAss(typeState.S_End);
 	                    break;
 	            }
 	            Microsoft.AsmL.Runtime._GLOBAL_.machines.Step();
@@ -262,34 +262,34 @@ namespace nsmem_read
 	            {
 	                case typeState.S_OpenReadWindow: 
 	                    Microsoft.AsmL._GLOBAL_.WriteLine("Write Address");
-	                    ((BaseVar) nsRTL._GLOBAL_.AddressBus).TotalAss(nsHardwareDatatype._GLOBAL_.toLv(adr));
+	                    nsRTL._GLOBAL_.AddressBus.TotalAss(nsHardwareDatatype._GLOBAL_.toLv(adr));
 	                    Microsoft.AsmL._GLOBAL_.WriteLine("r_wb = 1");
-	                    ((BaseVar) nsRTL._GLOBAL_.r_wb).TotalAss((char) nsHardwareDatatype._GLOBAL_.LOGIC_1);
+	                    nsRTL._GLOBAL_.r_wb.TotalAss(nsHardwareDatatype._GLOBAL_.LOGIC_1);
 	                    Microsoft.AsmL._GLOBAL_.WriteLine("Enable = 1");
-	                    ((BaseVar) nsRTL._GLOBAL_.Enable).TotalAss((char) nsHardwareDatatype._GLOBAL_.LOGIC_1);
-	                    ((BaseVar) state).TotalAss(typeState.S_Ack);
+	                    nsRTL._GLOBAL_.Enable.TotalAss(nsHardwareDatatype._GLOBAL_.LOGIC_1);
+	                    state.TotalAss(typeState.S_Ack);
 	                    break;
 	                case typeState.S_Ack: 
 	                    Microsoft.AsmL._GLOBAL_.WriteLine("Ack (1/0)? : ");
 	                    System.Char clk = Microsoft.AsmL._GLOBAL_.ToChar(Microsoft.AsmL._GLOBAL_.ReadLine());
-	                    if(clk == (char) nsHardwareDatatype._GLOBAL_.LOGIC_1)
+	                    if(clk == nsHardwareDatatype._GLOBAL_.LOGIC_1)
 	                    {
-	                        ((BaseVar) state).TotalAss(typeState.S_CloseReadWindow);
+	                        state.TotalAss(typeState.S_CloseReadWindow);
 	                    }
 	                    else
 	                    {
-	                        ((BaseVar) state).TotalAss(typeState.S_Ack);
+	                        state.TotalAss(typeState.S_Ack);
 	                    }
 	                    break;
 	                case typeState.S_CloseReadWindow: 
 	                    Microsoft.AsmL._GLOBAL_.WriteLine("Enable = 0");
-	                    ((BaseVar) nsRTL._GLOBAL_.Enable).TotalAss((char) nsHardwareDatatype._GLOBAL_.LOGIC_0);
+	                    nsRTL._GLOBAL_.Enable.TotalAss(nsHardwareDatatype._GLOBAL_.LOGIC_0);
 	                    Microsoft.AsmL._GLOBAL_.WriteLine("RD_DataBus ? : ");
 	                    System.String readData = Microsoft.AsmL._GLOBAL_.ReadLine();
 	                    Microsoft.AsmL._GLOBAL_.WriteLine("data = " + nsHardwareDatatype._GLOBAL_.toInt(readData));
 	                    Microsoft.AsmL._GLOBAL_.WriteLine("Err (1/0) ? : ");
 	                    System.Char clk1 = Microsoft.AsmL._GLOBAL_.ToChar(Microsoft.AsmL._GLOBAL_.ReadLine());
-	                    if(clk1 == (char) nsHardwareDatatype._GLOBAL_.LOGIC_1)
+	                    if(clk1 == nsHardwareDatatype._GLOBAL_.LOGIC_1)
 	                    {
 	                        Microsoft.AsmL._GLOBAL_.WriteLine("err = 1");
 	                    }
@@ -297,7 +297,7 @@ namespace nsmem_read
 	                    {
 	                        Microsoft.AsmL._GLOBAL_.WriteLine("err = 0");
 	                    }
-	                    ((BaseVar) state).TotalAss(typeState.S_End);
+	                    state.TotalAss(typeState.S_End);
 	                    break;
 	            }
 	            Microsoft.AsmL.Runtime._GLOBAL_.machines.Step();
