@@ -51,15 +51,15 @@ namespace nsHardwareDatatype
 	        if(!(s != null)) { throw new AssertionFailedException("assertion failed at C:\\Memory\\Temp\\Memory_Exe.html@1(25,15): not (s = null)"); }
 	         VarCell i = Microsoft.AsmL.Runtime._GLOBAL_.CreateVarCell(0);
 	        BaseVar result = Microsoft.AsmL.Runtime._GLOBAL_.machines.CreateBaseVar(0, "C:\\Memory\\Temp\\Memory_Exe.html@1(27,2-27,4)");
-	        BaseVar k = Microsoft.AsmL.Runtime._GLOBAL_.machines.CreateBaseVar(Microsoft.AsmL._GLOBAL_.Size(s), "C:\\Memory\\Temp\\Memory_Exe.html@1(28,2-28,4)");
+	        BaseVar length = Microsoft.AsmL.Runtime._GLOBAL_.machines.CreateBaseVar(Microsoft.AsmL._GLOBAL_.Size(s), "C:\\Memory\\Temp\\Memory_Exe.html@1(28,2-28,4)");
 	        Microsoft.AsmL.Runtime._GLOBAL_.machines.Enter();
 	        Microsoft.AsmL.Runtime._GLOBAL_.machines.Enter();
 	        while(true)
 	        {
-	            if(((int) i.Content.GetCurrValue()) == ((int) k.GetCurrValue())) { break; }
+	            if(((int) i.Content.GetCurrValue()) == ((int) length.GetCurrValue())) { break; }
 	            if(!(Microsoft.AsmL._GLOBAL_.ToInteger(s[((int) i.Content.GetCurrValue())]) == 48 | Microsoft.AsmL._GLOBAL_.ToInteger(s[((int) i.Content.GetCurrValue())]) == 49)) { throw new AssertionFailedException("assertion failed at C:\\Memory\\Temp\\Memory_Exe.html@1(30,4-30,10): ToInteger(s(i)) = 48 or ToInteger(s(i)) = 49"); }
 	            // The weight of bit 31 of a 32-bit bus word is -2^31 (two's complement); a weight past it overflows.
-	            result.TotalAss(checked(((int) result.GetCurrValue()) + ((Microsoft.AsmL._GLOBAL_.ToInteger(s[((int) i.Content.GetCurrValue())]) - 48) * unchecked((int) checked((uint) Math.Pow(2, ((int) k.GetCurrValue()) - ((int) i.Content.GetCurrValue()) - 1))))));
+	            result.TotalAss(checked(((int) result.GetCurrValue()) + ((Microsoft.AsmL._GLOBAL_.ToInteger(s[((int) i.Content.GetCurrValue())]) - 48) * unchecked((int) checked((uint) Math.Pow(2, ((int) length.GetCurrValue()) - ((int) i.Content.GetCurrValue()) - 1))))));
 	            i.Content.TotalAss(checked(((int) i.Content.GetCurrValue()) + 1));
 	            Microsoft.AsmL.Runtime._GLOBAL_.machines.Step();
 	        }
@@ -67,7 +67,7 @@ namespace nsHardwareDatatype
 	        Microsoft.AsmL.Runtime._GLOBAL_.machines.Step();
 	        System.Int32 AsmLresult = (int) result.GetCurrValue();
 	        Microsoft.AsmL.Runtime._GLOBAL_.machines.Leave();
-	        k.Dispose();
+	        length.Dispose();
 	        result.Dispose();
 	        return AsmLresult;
 	    }
@@ -75,52 +75,52 @@ namespace nsHardwareDatatype
 	    public static System.String toLv( System.Int32 n)
 	    {
 	        Microsoft.AsmL.Runtime._GLOBAL_.machines.Enter();
-	        BaseVar f = Microsoft.AsmL.Runtime._GLOBAL_.machines.CreateBaseVar(0, "C:\\Memory\\Temp\\Memory_Exe.html@1(38,2-38,4)");
+	        BaseVar quotient = Microsoft.AsmL.Runtime._GLOBAL_.machines.CreateBaseVar(0, "C:\\Memory\\Temp\\Memory_Exe.html@1(38,2-38,4)");
 	        BaseVar remainder = Microsoft.AsmL.Runtime._GLOBAL_.machines.CreateBaseVar(0, "C:\\Memory\\Temp\\Memory_Exe.html@1(39,2-39,4)");
-	        BaseVar j = Microsoft.AsmL.Runtime._GLOBAL_.machines.CreateBaseVar(0, "C:\\Memory\\Temp\\Memory_Exe.html@1(40,2-40,4)");
-	        BaseVar k = Microsoft.AsmL.Runtime._GLOBAL_.machines.CreateBaseVar(1, "C:\\Memory\\Temp\\Memory_Exe.html@1(41,2-41,4)");
+	        BaseVar dividend = Microsoft.AsmL.Runtime._GLOBAL_.machines.CreateBaseVar(0, "C:\\Memory\\Temp\\Memory_Exe.html@1(40,2-40,4)");
+	        BaseVar state = Microsoft.AsmL.Runtime._GLOBAL_.machines.CreateBaseVar(1, "C:\\Memory\\Temp\\Memory_Exe.html@1(41,2-41,4)");
 	        BaseVar result = Microsoft.AsmL.Runtime._GLOBAL_.machines.CreateBaseVar("", "C:\\Memory\\Temp\\Memory_Exe.html@1(42,2-42,4)");
 	        BaseVar resultLv = Microsoft.AsmL.Runtime._GLOBAL_.machines.CreateBaseVar("", "C:\\Memory\\Temp\\Memory_Exe.html@1(43,2-43,4)");
 	        BaseVar i1 = Microsoft.AsmL.Runtime._GLOBAL_.machines.CreateBaseVar(0, "C:\\Memory\\Temp\\Memory_Exe.html@1(44,2-44,4)");
-	        BaseVar i = Microsoft.AsmL.Runtime._GLOBAL_.machines.CreateBaseVar(0, "C:\\Memory\\Temp\\Memory_Exe.html@1(45,2-45,4)");
+	        BaseVar length = Microsoft.AsmL.Runtime._GLOBAL_.machines.CreateBaseVar(0, "C:\\Memory\\Temp\\Memory_Exe.html@1(45,2-45,4)");
 	        Microsoft.AsmL.Runtime._GLOBAL_.machines.Enter();
-	        j.TotalAss(n);
+	        dividend.TotalAss(n);
 	        Microsoft.AsmL.Runtime._GLOBAL_.machines.Step();
 	        Microsoft.AsmL.Runtime._GLOBAL_.machines.Enter();
 	        while(true)
 	        {
-	            if(((int) k.GetCurrValue()) == 3) { break; }
-	            if(((int) k.GetCurrValue()) == 1)
+	            if(((int) state.GetCurrValue()) == 3) { break; }
+	            if(((int) state.GetCurrValue()) == 1)
 	            {
-	                f.TotalAss(Microsoft.AsmL._GLOBAL_.ToInteger(Microsoft.AsmL._GLOBAL_.op_type_Int32_Int64(((int) j.GetCurrValue())/2)));
-	                remainder.TotalAss(((int) j.GetCurrValue()) % 2);
-	                k.TotalAss(2);
+	                quotient.TotalAss(Microsoft.AsmL._GLOBAL_.ToInteger(Microsoft.AsmL._GLOBAL_.op_type_Int32_Int64(((int) dividend.GetCurrValue())/2)));
+	                remainder.TotalAss(((int) dividend.GetCurrValue()) % 2);
+	                state.TotalAss(2);
 	            }
-	            if(((int) k.GetCurrValue()) == 2)
+	            if(((int) state.GetCurrValue()) == 2)
 	            {
 	                result.TotalAss(((System.String) result.GetCurrValue()) + Microsoft.AsmL._GLOBAL_.ToString((int) remainder.GetCurrValue()));
-	                if(((int) f.GetCurrValue()) > 0)
+	                if(((int) quotient.GetCurrValue()) > 0)
 	                {
-	                    j.TotalAss((int) f.GetCurrValue());
-	                    k.TotalAss(1);
+	                    dividend.TotalAss((int) quotient.GetCurrValue());
+	                    state.TotalAss(1);
 	                }
 	                else
 	                {
-	                    k.TotalAss(3);
+	                    state.TotalAss(3);
 	                }
 	            }
 	            Microsoft.AsmL.Runtime._GLOBAL_.machines.Step();
 	        }
 	        Microsoft.AsmL.Runtime._GLOBAL_.machines.Leave();
 	        Microsoft.AsmL.Runtime._GLOBAL_.machines.Step();
-	        i.TotalAss(Microsoft.AsmL._GLOBAL_.Size((System.String) result.GetCurrValue()));
+	        length.TotalAss(Microsoft.AsmL._GLOBAL_.Size((System.String) result.GetCurrValue()));
 	        i1.TotalAss(0);
 	        Microsoft.AsmL.Runtime._GLOBAL_.machines.Step();
 	        Microsoft.AsmL.Runtime._GLOBAL_.machines.Enter();
 	        while(true)
 	        {
-	            if(((int) i1.GetCurrValue()) == ((int) i.GetCurrValue())) { break; }
-	            resultLv.TotalAss(((System.String) resultLv.GetCurrValue()) + ((System.String) result.GetCurrValue())[checked((int) i.GetCurrValue() - ((int) i1.GetCurrValue()) - 1)]);
+	            if(((int) i1.GetCurrValue()) == ((int) length.GetCurrValue())) { break; }
+	            resultLv.TotalAss(((System.String) resultLv.GetCurrValue()) + ((System.String) result.GetCurrValue())[checked((int) length.GetCurrValue() - ((int) i1.GetCurrValue()) - 1)]);
 	            i1.TotalAss(checked(((int) i1.GetCurrValue()) + 1));
 	            Microsoft.AsmL.Runtime._GLOBAL_.machines.Step();
 	        }
@@ -128,14 +128,14 @@ namespace nsHardwareDatatype
 	        Microsoft.AsmL.Runtime._GLOBAL_.machines.Step();
 	        System.String AsmLresult = (System.String) resultLv.GetCurrValue();
 	        Microsoft.AsmL.Runtime._GLOBAL_.machines.Leave();
-	        f.Dispose();
-	        k.Dispose();
-	        i.Dispose();
+	        quotient.Dispose();
+	        state.Dispose();
+	        length.Dispose();
 	        remainder.Dispose();
 	        result.Dispose();
 	        i1.Dispose();
 	        resultLv.Dispose();
-	        j.Dispose();
+	        dividend.Dispose();
 	        Microsoft.AsmL.Runtime._GLOBAL_.machines.Step();
 	        if(!(AsmLresult != null)) { throw new AssertionFailedException("assertion failed at C:\\Memory\\Temp\\Memory_Exe.html@1(38,2-38,4): not (result = null)"); }
 	        Microsoft.AsmL.Runtime._GLOBAL_.machines.Leave();
@@ -208,8 +208,8 @@ namespace nsmem_write
 	                    break;
 	                case typeState.S_Ack: 
 	                    Microsoft.AsmL._GLOBAL_.WriteLine("Ack (1/0)? : ");
-	                    System.Char clk = Microsoft.AsmL._GLOBAL_.ToChar(Microsoft.AsmL._GLOBAL_.ReadLine());
-	                    if(clk == nsHardwareDatatype._GLOBAL_.LOGIC_1)
+	                    System.Char ackAnswer = Microsoft.AsmL._GLOBAL_.ToChar(Microsoft.AsmL._GLOBAL_.ReadLine());
+	                    if(ackAnswer == nsHardwareDatatype._GLOBAL_.LOGIC_1)
 	                    {
 	                        state.TotalAss(typeState.S_CloseWriteWindow);
 	                    }
@@ -222,8 +222,8 @@ namespace nsmem_write
 	                    Microsoft.AsmL._GLOBAL_.WriteLine("Enable = 0");
 	                    nsRTL._GLOBAL_.Enable.TotalAss(nsHardwareDatatype._GLOBAL_.LOGIC_0);
 	                    Microsoft.AsmL._GLOBAL_.WriteLine("Err (1/0)? : ");
-	                    System.Char clk1 = Microsoft.AsmL._GLOBAL_.ToChar(Microsoft.AsmL._GLOBAL_.ReadLine());
-	                    if(clk1 == nsHardwareDatatype._GLOBAL_.LOGIC_1)
+	                    System.Char errAnswer = Microsoft.AsmL._GLOBAL_.ToChar(Microsoft.AsmL._GLOBAL_.ReadLine());
+	                    if(errAnswer == nsHardwareDatatype._GLOBAL_.LOGIC_1)
 	                    {
 	                        Microsoft.AsmL._GLOBAL_.WriteLine("err = 1");
 	                    }
@@ -271,8 +271,8 @@ namespace nsmem_read
 	                    break;
 	                case typeState.S_Ack: 
 	                    Microsoft.AsmL._GLOBAL_.WriteLine("Ack (1/0)? : ");
-	                    System.Char clk = Microsoft.AsmL._GLOBAL_.ToChar(Microsoft.AsmL._GLOBAL_.ReadLine());
-	                    if(clk == nsHardwareDatatype._GLOBAL_.LOGIC_1)
+	                    System.Char ackAnswer = Microsoft.AsmL._GLOBAL_.ToChar(Microsoft.AsmL._GLOBAL_.ReadLine());
+	                    if(ackAnswer == nsHardwareDatatype._GLOBAL_.LOGIC_1)
 	                    {
 	                        state.TotalAss(typeState.S_CloseReadWindow);
 	                    }
@@ -288,8 +288,8 @@ namespace nsmem_read
 	                    System.String readData = Microsoft.AsmL._GLOBAL_.ReadLine();
 	                    Microsoft.AsmL._GLOBAL_.WriteLine("data = " + nsHardwareDatatype._GLOBAL_.toInt(readData));
 	                    Microsoft.AsmL._GLOBAL_.WriteLine("Err (1/0) ? : ");
-	                    System.Char clk1 = Microsoft.AsmL._GLOBAL_.ToChar(Microsoft.AsmL._GLOBAL_.ReadLine());
-	                    if(clk1 == nsHardwareDatatype._GLOBAL_.LOGIC_1)
+	                    System.Char errAnswer = Microsoft.AsmL._GLOBAL_.ToChar(Microsoft.AsmL._GLOBAL_.ReadLine());
+	                    if(errAnswer == nsHardwareDatatype._GLOBAL_.LOGIC_1)
 	                    {
 	                        Microsoft.AsmL._GLOBAL_.WriteLine("err = 1");
 	                    }

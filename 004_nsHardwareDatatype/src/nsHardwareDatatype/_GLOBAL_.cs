@@ -36,11 +36,11 @@ namespace nsHardwareDatatype
       }
       VarCell i = Microsoft.AsmL.Runtime._GLOBAL_.CreateVarCell(((object)(0)));
       BaseVar result = Microsoft.AsmL.Runtime._GLOBAL_.machines.CreateBaseVar(((object)(0)), "C:\\UTOPIA\\Temp\\UTOPIA_Exe.html@1(27,2-27,4)");
-      BaseVar temp = Microsoft.AsmL.Runtime._GLOBAL_.machines.CreateBaseVar(((object)(Microsoft.AsmL._GLOBAL_.Size(s))), "C:\\UTOPIA\\Temp\\UTOPIA_Exe.html@1(28,2-28,4)");
+      BaseVar length = Microsoft.AsmL.Runtime._GLOBAL_.machines.CreateBaseVar(((object)(Microsoft.AsmL._GLOBAL_.Size(s))), "C:\\UTOPIA\\Temp\\UTOPIA_Exe.html@1(28,2-28,4)");
       Microsoft.AsmL.Runtime._GLOBAL_.machines.Enter();
       Microsoft.AsmL.Runtime._GLOBAL_.machines.Enter();
-      // Runs once per character; temp holds the length, so the loop stops after the last index.
-      for (; (((int)(i.Content.GetCurrValue())) != ((int)(temp.GetCurrValue())));)
+      // Runs once per character, so the loop stops after the last index.
+      for (; (((int)(i.Content.GetCurrValue())) != ((int)(length.GetCurrValue())));)
       {
         // Only character codes 48 and 49 ('0' and '1') pass; any other character ends the
         // conversion with an assertion failure.
@@ -54,7 +54,7 @@ namespace nsHardwareDatatype
         // enough to exceed the int range throw instead of wrapping.
         result.TotalAss(((object)(checked(((int)(result.GetCurrValue())) 
                         + ((Microsoft.AsmL._GLOBAL_.ToInteger(s[((int)(i.Content.GetCurrValue()))]) - 48) 
-                        * Microsoft.AsmL._GLOBAL_.ToInteger(System.Math.Pow(2, ((double)(((int)(temp.GetCurrValue())) 
+                        * Microsoft.AsmL._GLOBAL_.ToInteger(System.Math.Pow(2, ((double)(((int)(length.GetCurrValue())) 
                                     - ((int)(i.Content.GetCurrValue())) 
                                     - 1)))))))));
         i.Content.TotalAss(((object)(checked(((int)(i.Content.GetCurrValue())) + 1))));
@@ -66,7 +66,7 @@ namespace nsHardwareDatatype
       Microsoft.AsmL.Runtime._GLOBAL_.machines.Step();
       int result_ = ((int)(result.GetCurrValue()));
       Microsoft.AsmL.Runtime._GLOBAL_.machines.Leave();
-      temp.Dispose();
+      length.Dispose();
       result.Dispose();
       return result_;
     }
@@ -80,38 +80,38 @@ namespace nsHardwareDatatype
     public static string toLv(int n)
     {
       Microsoft.AsmL.Runtime._GLOBAL_.machines.Enter();
-      BaseVar i = Microsoft.AsmL.Runtime._GLOBAL_.machines.CreateBaseVar(((object)(0)), "C:\\UTOPIA\\Temp\\UTOPIA_Exe.html@1(38,2-38,4)");
+      BaseVar quotient = Microsoft.AsmL.Runtime._GLOBAL_.machines.CreateBaseVar(((object)(0)), "C:\\UTOPIA\\Temp\\UTOPIA_Exe.html@1(38,2-38,4)");
       BaseVar rem = Microsoft.AsmL.Runtime._GLOBAL_.machines.CreateBaseVar(((object)(0)), "C:\\UTOPIA\\Temp\\UTOPIA_Exe.html@1(39,2-39,4)");
-      BaseVar quo = Microsoft.AsmL.Runtime._GLOBAL_.machines.CreateBaseVar(((object)(0)), "C:\\UTOPIA\\Temp\\UTOPIA_Exe.html@1(40,2-40,4)");
+      BaseVar dividend = Microsoft.AsmL.Runtime._GLOBAL_.machines.CreateBaseVar(((object)(0)), "C:\\UTOPIA\\Temp\\UTOPIA_Exe.html@1(40,2-40,4)");
       BaseVar state = Microsoft.AsmL.Runtime._GLOBAL_.machines.CreateBaseVar(((object)(1)), "C:\\UTOPIA\\Temp\\UTOPIA_Exe.html@1(41,2-41,4)");
       BaseVar sout = Microsoft.AsmL.Runtime._GLOBAL_.machines.CreateBaseVar(((object)("")), "C:\\UTOPIA\\Temp\\UTOPIA_Exe.html@1(42,2-42,4)");
       BaseVar result = Microsoft.AsmL.Runtime._GLOBAL_.machines.CreateBaseVar(((object)("")), "C:\\UTOPIA\\Temp\\UTOPIA_Exe.html@1(43,2-43,4)");
       BaseVar k = Microsoft.AsmL.Runtime._GLOBAL_.machines.CreateBaseVar(((object)(0)), "C:\\UTOPIA\\Temp\\UTOPIA_Exe.html@1(44,2-44,4)");
-      BaseVar temp = Microsoft.AsmL.Runtime._GLOBAL_.machines.CreateBaseVar(((object)(0)), "C:\\UTOPIA\\Temp\\UTOPIA_Exe.html@1(45,2-45,4)");
+      BaseVar length = Microsoft.AsmL.Runtime._GLOBAL_.machines.CreateBaseVar(((object)(0)), "C:\\UTOPIA\\Temp\\UTOPIA_Exe.html@1(45,2-45,4)");
       Microsoft.AsmL.Runtime._GLOBAL_.machines.Enter();
-      quo.TotalAss(((object)(n)));
+      dividend.TotalAss(((object)(n)));
       Microsoft.AsmL.Runtime._GLOBAL_.machines.Step();
       Microsoft.AsmL.Runtime._GLOBAL_.machines.Enter();
-      // State 1 divides quo by 2, and state 2 appends the remainder, each in a pass of its own: the
+      // State 1 halves dividend, and state 2 appends the remainder, each in a pass of its own: the
       // test for state 2 still reads the old state, as state 1's update shows only after the Step.
       // The loop ends in state 3, once the quotient reaches 0.
       for (; (((int)(state.GetCurrValue())) != 3);)
       {
         if ((((int)(state.GetCurrValue())) == 1))
         {
-          // The quotient goes into i and decides whether state 2 loops back to state 1. For 6 the
+          // The quotient decides whether state 2 loops back to state 1. For 6 the
           // remainders are 0, 1, 1, so sout becomes "011".
-          i.TotalAss(((object)(Microsoft.AsmL._GLOBAL_.ToInteger(Microsoft.AsmL._GLOBAL_.op_type_Int32_Int64(((int)(quo.GetCurrValue())) / 2)))));
-          rem.TotalAss(((object)((((int)(quo.GetCurrValue())) % 2))));
+          quotient.TotalAss(((object)(Microsoft.AsmL._GLOBAL_.ToInteger(Microsoft.AsmL._GLOBAL_.op_type_Int32_Int64(((int)(dividend.GetCurrValue())) / 2)))));
+          rem.TotalAss(((object)((((int)(dividend.GetCurrValue())) % 2))));
           state.TotalAss(((object)(2)));
         }
         if ((((int)(state.GetCurrValue())) == 2))
         {
           sout.TotalAss(((object)(((string)(sout.GetCurrValue())) 
                       + Microsoft.AsmL._GLOBAL_.ToString(((object)((int)(rem.GetCurrValue())))))));
-          if ((((int)(i.GetCurrValue())) > 0))
+          if ((((int)(quotient.GetCurrValue())) > 0))
           {
-            quo.TotalAss(((object)((int)(i.GetCurrValue()))));
+            dividend.TotalAss(((object)((int)(quotient.GetCurrValue()))));
             state.TotalAss(((object)(1)));
           }
           else
@@ -123,16 +123,16 @@ namespace nsHardwareDatatype
       }
       Microsoft.AsmL.Runtime._GLOBAL_.machines.Leave();
       Microsoft.AsmL.Runtime._GLOBAL_.machines.Step();
-      temp.TotalAss(((object)(Microsoft.AsmL._GLOBAL_.Size((string)(sout.GetCurrValue())))));
+      length.TotalAss(((object)(Microsoft.AsmL._GLOBAL_.Size((string)(sout.GetCurrValue())))));
       k.TotalAss(((object)(0)));
       Microsoft.AsmL.Runtime._GLOBAL_.machines.Step();
       Microsoft.AsmL.Runtime._GLOBAL_.machines.Enter();
       // Digits were collected least significant first, so this loop copies sout in reverse; "011"
       // becomes "110".
-      for (; (((int)(k.GetCurrValue())) != ((int)(temp.GetCurrValue())));)
+      for (; (((int)(k.GetCurrValue())) != ((int)(length.GetCurrValue())));)
       {
         result.TotalAss(((object)(((string)(result.GetCurrValue())) 
-                    + ((string)(sout.GetCurrValue()))[checked(((int)(temp.GetCurrValue())) 
+                    + ((string)(sout.GetCurrValue()))[checked(((int)(length.GetCurrValue())) 
                     - ((int)(k.GetCurrValue())) 
                     - 1)])));
         k.TotalAss(((object)(checked(((int)(k.GetCurrValue())) + 1))));
@@ -142,14 +142,14 @@ namespace nsHardwareDatatype
       Microsoft.AsmL.Runtime._GLOBAL_.machines.Step();
       string result_ = ((string)(result.GetCurrValue()));
       Microsoft.AsmL.Runtime._GLOBAL_.machines.Leave();
-      i.Dispose();
+      quotient.Dispose();
       state.Dispose();
-      temp.Dispose();
+      length.Dispose();
       rem.Dispose();
       sout.Dispose();
       k.Dispose();
       result.Dispose();
-      quo.Dispose();
+      dividend.Dispose();
       Microsoft.AsmL.Runtime._GLOBAL_.machines.Step();
       if ((result_ == null))
       {
